@@ -18,6 +18,7 @@ public class title : MonoBehaviour
     {
         if (check.RetryFlag == 1)
         {
+            this.Title.GetComponent<Text>().enabled = false;
             check.start = 1;
             Time.timeScale = 1;
             Destroy(gameObject);
