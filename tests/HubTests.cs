@@ -17,7 +17,7 @@ public class HubTests
     [Fact]
     public void RankingBoardShowsStageTimesAndNPutsNewPlayerAtPad()
     {
-        var shows = new Game("FIRST_s=1\nFIRST_t=4").Shows("key Return", "hit score1", "show", "key N", "show", "hit score4", "show");
+        var shows = new Game("FIRST_s=1\nFIRST_t=4").Shows("key Return", "hit score1", "show", "key N", "show", "hit score4", "show", "key N", "hit stage3", "show");
         Assert.StartsWith("main timeScale 0\n", shows[0]);
         Assert.Contains("\nresult (0, 0, 0)\n", shows[0]);
         Assert.Contains("\nResultText (0, 0, 0) Text \"Stage1 Ranking\" on", shows[0]);
@@ -28,6 +28,7 @@ public class HubTests
         Assert.Contains("\nPlayers(Clone) (-35, 2, 30)", shows[1]);
         Assert.Contains("\nResultText (0, 0, 0) Text \"Stage4 Ranking\" on", shows[2]);
         Assert.Contains("\nfirsts (0, 0, 0) Text \"00:04\" on", shows[2]);
+        Assert.Contains("\nstage3try (0, 0, 0)\n", shows[3]);
     }
 
     [Fact]

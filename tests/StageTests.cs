@@ -55,23 +55,23 @@ public class StageTests
     [Fact]
     public void WarpAndFallPutNewPlayer()
     {
-        var shows = new Game().Shows(Game.Enter(2), "hit wa-pu3", "show", "move 0 -20 0", "show");
-        Assert.Contains("\nplayer(Clone) (70, 2, -140)\n", shows[0]);
-        Assert.EndsWith("\nsound FallSound", shows[0].TrimEnd());
-        Assert.Contains("\nplayer(Clone) (100, 2, 140)\n", shows[1]);
-        Assert.Single(shows[1].Split('\n'), l => l.StartsWith("player"));
+        var shows = new Game().Shows(Game.Enter(2), "show", "hit wa-pu3", "show", "move 0 -20 0", "show");
+        Assert.EndsWith("\nsound PickupSound3", shows[0]);
+        Assert.Contains("\nplayer(Clone) (70, 2, -140)\n", shows[1]);
+        Assert.EndsWith("\nsound FallSound", shows[1]);
+        Assert.Contains("\nplayer(Clone) (100, 2, 140)\n", shows[2]);
+        Assert.Single(shows[2].Split('\n'), l => l.StartsWith("player"));
     }
 
     [Fact]
     public void FallReturnsToLastCheckpointAndPlatformsTurn()
     {
-        var output = new Game().Play(Game.Enter(3), "wait 2.5", "show", "move 0 -20 0", "show", "hit check1", "move 0 -20 0", "show");
-        var shows = output.Split("\nshow ").Skip(1).ToArray();
+        var shows = new Game().Shows(Game.Enter(3), "wait 2.5", "show", "move 0 -20 0", "show", "hit check1", "move 0 -20 0", "show");
         Assert.Contains("\nplatform1 (-5, 0, 0)\n", shows[0]);
         Assert.Contains("\nplatform2 (0, 27, 0)\n", shows[0]);
-        Assert.Contains("\nsound FirstSound\n", output);
+        Assert.EndsWith("\nsound FirstSound", shows[0]);
         Assert.Contains("\nplayer(Clone) (-8, 2, -8)\n", shows[1]);
-        Assert.Contains("\nsound SecondSound\n", output);
+        Assert.EndsWith("\nsound SecondSound", shows[1]);
         Assert.DoesNotContain("\ncheck1 ", shows[2]);
         Assert.Contains("\nplayer(Clone) (118, 2, 118)\n", shows[2]);
     }
