@@ -138,8 +138,8 @@ static class Program
         Object.Instantiate(prefab, new Vector3(0, 2, 0), Quaternion.identity).name = "player";
         Make<Text>("TextSC");
         Pause();
-        Make<timetrial>("timer");
-        Make<Text>("Text", GameObject.Find("timer")).text = "00:00";
+        var timer = Make<timetrial>("timer");
+        Make<Text>("Text", timer.gameObject).text = "00:00";
         Make<QuitOnEscape>("QuitOnEscape");
         Make("Emerald");
     }
