@@ -20,7 +20,7 @@ public class CollisionSpawner : MonoBehaviour
     {
         if (transform.position.y < -10)
         {
-            var g = Instantiate(players, new Vector3(100, 2, 140), Quaternion.Euler(0f, 180f, 0f));
+            Instantiate(players, new Vector3(100, 2, 140), Quaternion.Euler(0f, 180f, 0f));
             FallSound.GetComponent<AudioSource>().Play();
             Destroy(gameObject);
         }
@@ -30,26 +30,26 @@ public class CollisionSpawner : MonoBehaviour
     {
         if (hit.gameObject.tag == "wa-pu1")
         {
-            var g1 = Instantiate(players, new Vector3(-50, 2, -140), Quaternion.Euler(0f, 0f, 0f));
+            Instantiate(players, new Vector3(-50, 2, -140), Quaternion.Euler(0f, 0f, 0f));
             PickupSound1.GetComponent<AudioSource>().Play();
             Destroy(gameObject);
         }
         if(hit.gameObject.tag == "wa-pu2")
         {
-            var g2 = Instantiate(players, new Vector3(0, 2, 140), Quaternion.Euler(0f, 180f, 0f));
+            Instantiate(players, new Vector3(0, 2, 140), Quaternion.Euler(0f, 180f, 0f));
             PickupSound2.GetComponent<AudioSource>().Play();
             Destroy(gameObject);
         }
         if (hit.gameObject.tag == "wa-pu3")
         {
             Debug.Log("!");
-            var g3 = Instantiate(players, new Vector3(70, 2, -140), Quaternion.Euler(0f, 0f, 0f));
+            Instantiate(players, new Vector3(70, 2, -140), Quaternion.Euler(0f, 0f, 0f));
             PickupSound3.GetComponent<AudioSource>().Play();
             Destroy(gameObject);
         }
         if (hit.gameObject.tag == "wa-pu4" ||transform.position.y < -10)
         {
-            var g4 = Instantiate(players, new Vector3(100, 2, 140), Quaternion.Euler(0f, 180f, 0f));
+            Instantiate(players, new Vector3(100, 2, 140), Quaternion.Euler(0f, 180f, 0f));
             PickupSound4.GetComponent<AudioSource>().Play();
             Destroy(gameObject);
         }
